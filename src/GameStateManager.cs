@@ -83,6 +83,11 @@ public class GameStateManager : MBEnhancer {
 	}
 
 	public void CheckAndIncreaseMultiplier() {
+		tmpScore++;
+		if(tmpScore >= SCORE_MULTIPLIER) {
+			ScoreMultiplier++;
+			tmpScore = 0;
+		}
 	}
 
 	void Start() {

@@ -6,7 +6,7 @@ using GS;
 
 public class LeaderboardManager : MBEnhancer
 {
-    const string apiURL = "https://leaderboard.example/api.php";
+    public string apiURL = "https://leaderboard.example/api.php";
     const string appSecret = "YOUR_APP_SECRET";
 
     public GameObject lbParent;
