@@ -110,7 +110,14 @@ public static string GetAchTitle(int index)
 
 public static string GetAchDetail(int index)
 {
-	return ArabicFixer.Fix(currSystemAchDetail[index]);
+	if(Application.systemLanguage == SystemLanguage.Arabic)
+				{
+					return ArabicFixer.Fix(currSystemAchDetail[index]);
+				}
+					else
+				{	
+			 return currSystemAchDetail[index];
+				}
 }
 	
 }

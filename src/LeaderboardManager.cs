@@ -52,6 +52,7 @@ public class LeaderboardManager : MBEnhancer
         yield return www;
 
         Texture2D texture = www.texture;
+        www.Dispose();
         if (texture != null)
         {
             Sprite sp = Sprite.Create(texture, new Rect(0f, 0f, texture.width, texture.height), new Vector2(0.5f, 0.5f));
@@ -108,6 +109,7 @@ public class LeaderboardManager : MBEnhancer
             print(www.error);
 
         }
+        www.Dispose();
 
     }
 
@@ -154,6 +156,7 @@ public class LeaderboardManager : MBEnhancer
         {
             print(www.error);
         }
+        www.Dispose();
 
 
     }
