@@ -38,43 +38,43 @@ public class LangData : MonoBehaviour {
 	"Ücretsiz Lives al","Her 5 Arkadaşlık So özgür yaşamları ton ile ekstra oyun keyfini çıkarın. One Hayat tamamen ücretsiz kazanın edeceğiz davet edin. ","Tamam iyi","Hepsini seç"};
 	
 	
-	public static string[] ach1EngDefault = new string[] { "Maverick","Acrobat","Daredevil","Wanderlust","Gourmet","Watcher","Master","The Brain","Partner","Party Animal","Good Samaritan","Hero","Perfectionist" };
+	public static string[] achTitleEngDefault = new string[] { "Maverick","Acrobat","Daredevil","Wanderlust","Gourmet","Watcher","Master","The Brain","Partner","Party Animal","Good Samaritan","Hero","Perfectionist" };
 	
-	public static string[] ach2EngDefault = new string[] { " The Beginner in a Huge World "," Knows the Art of Performance "," Only the one who can dare can actually work "," Score Enough to be called as Best "," A Very Tough nut to break "," Examine, try and perform "," Master knows how to sharp his Skills "," The Killing skills EveryOne Loves to have "," Partner is needed always! So Try to be one "," Party is Life and this is tough to do "," These skills are not easily achieveable "," Only Hero can reach here"," Not everyone can become a Perfectionist! " };
+	public static string[] achDetailEngDefault = new string[] { " The Beginner in a Huge World "," Knows the Art of Performance "," Only the one who can dare can actually work "," Score Enough to be called as Best "," A Very Tough nut to break "," Examine, try and perform "," Master knows how to sharp his Skills "," The Killing skills EveryOne Loves to have "," Partner is needed always! So Try to be one "," Party is Life and this is tough to do "," These skills are not easily achieveable "," Only Hero can reach here"," Not everyone can become a Perfectionist! " };
 	
 	
 		// ARABIC
-	public static string[] ach1Arabic = new string[] { " مافريك ","بهلوان","متهور"," حب السفر "," الذواقة ","مراقب","رئيسي","الدماغ","شريك","حزب الحيوان ","السامري الصالح","بطل"," الكمال " };
+	public static string[] achTitleArabic = new string[] { " مافريك ","بهلوان","متهور"," حب السفر "," الذواقة ","مراقب","رئيسي","الدماغ","شريك","حزب الحيوان ","السامري الصالح","بطل"," الكمال " };
 	
-	public static string[] ach2Arabic = new string[] { " المبتدئين في عالم ضخم "," يعرف فن الأداء "," واحد فقط الذين يمكن أن يجرؤ يمكن أن تعمل في الواقع ","سجل هدفا يكفي ليتم استدعاؤها كأفضل "," جوزة صعبة جدا لكسر "," دراسة , ومحاولة تنفيذ"," ماستر يعرف كيف حاد مهارات له "," الجميع مهارات القتل يحب أن يكون ","هناك حاجة إلى شريك دائما ! لذا حاول أن تكون واحدة ","حزب هو الحياة , وهذا أمر صعب القيام به"," هذه المهارات ليست achieveable بسهولة "," فقط بطل يمكن أن تصل إلى هنا "," ليس كل من يمكن أن يصبح الكمال ! " };
+	public static string[] achDetailArabic = new string[] { " المبتدئين في عالم ضخم "," يعرف فن الأداء "," واحد فقط الذين يمكن أن يجرؤ يمكن أن تعمل في الواقع ","سجل هدفا يكفي ليتم استدعاؤها كأفضل "," جوزة صعبة جدا لكسر "," دراسة , ومحاولة تنفيذ"," ماستر يعرف كيف حاد مهارات له "," الجميع مهارات القتل يحب أن يكون ","هناك حاجة إلى شريك دائما ! لذا حاول أن تكون واحدة ","حزب هو الحياة , وهذا أمر صعب القيام به"," هذه المهارات ليست achieveable بسهولة "," فقط بطل يمكن أن تصل إلى هنا "," ليس كل من يمكن أن يصبح الكمال ! " };
 	
 	
 		// PORTUGUESE
-	public static string[] ach1portag = new string[] {"Maverick","Acrobata","Temerário"," Wanderlust "," Gourmet","Observador","Dominar","O cérebro","Parceiro","Animal de partido ","Bom Samaritano","Herói","Perfeccionista" };
-	public static string[] ach2portag = new string[] { " A Beginner em um mundo enorme "," Conhece a arte de Performance"," Só quem pode ousar pode realmente trabalhar "," Pontuação suficiente para ser chamado como Melhor "," Uma porca muito difícil de quebrar "," Examinar , e tentar executar","Mestre sabe como afiadas suas habilidades "," O EveryOne habilidades Killing gosta de ter ","Parceiro é necessária sempre ! Portanto, tente ser um","Party é vida e isso é difícil de fazer "," Estas habilidades não são facilmente achieveable "," Só herói pode chegar aqui "," Nem todo mundo pode se tornar um perfeccionista ! " };
+	public static string[] achTitlePortuguese = new string[] {"Maverick","Acrobata","Temerário"," Wanderlust "," Gourmet","Observador","Dominar","O cérebro","Parceiro","Animal de partido ","Bom Samaritano","Herói","Perfeccionista" };
+	public static string[] achDetailPortuguese = new string[] { " A Beginner em um mundo enorme "," Conhece a arte de Performance"," Só quem pode ousar pode realmente trabalhar "," Pontuação suficiente para ser chamado como Melhor "," Uma porca muito difícil de quebrar "," Examinar , e tentar executar","Mestre sabe como afiadas suas habilidades "," O EveryOne habilidades Killing gosta de ter ","Parceiro é necessária sempre ! Portanto, tente ser um","Party é vida e isso é difícil de fazer "," Estas habilidades não são facilmente achieveable "," Só herói pode chegar aqui "," Nem todo mundo pode se tornar um perfeccionista ! " };
 		
 		
 		
 		// SPANISH
 		
-		public static string[] ach1Spanish = new string[] { "Disidente","Acróbata","Temerario","Pasión de viajar","Gastrónomo"," Vigilante ","Dominar","El cerebro","Compañero","Fiesta animal","Buen samaritano","Héroe","Perfeccionista" };
+		public static string[] achTitleSpanish = new string[] { "Disidente","Acróbata","Temerario","Pasión de viajar","Gastrónomo"," Vigilante ","Dominar","El cerebro","Compañero","Fiesta animal","Buen samaritano","Héroe","Perfeccionista" };
 		
-		public static string[] ach2Spanish = new string[] { " El principiante en un enorme mundo"," Conoce el arte de la actuación "," Sólo el que se atreve realmente puede trabajar "," Anotar lo suficiente para ser llamado como el mejor "," Un hueso duro de romper "," Examinar , probar y ejecutar"," Maestro sabe cómo afiladas sus habilidades "," El EveryOne habilidades Killing ama tener "," Socio se necesita siempre ! Así que trate de ser uno "," Parte es la vida y esto es difícil de hacer "," Estas habilidades no son fácilmente achieveable "," Sólo héroe puede llegar aquí "," No todo el mundo puede llegar a ser un perfeccionista ! " };
+		public static string[] achDetailSpanish = new string[] { " El principiante en un enorme mundo"," Conoce el arte de la actuación "," Sólo el que se atreve realmente puede trabajar "," Anotar lo suficiente para ser llamado como el mejor "," Un hueso duro de romper "," Examinar , probar y ejecutar"," Maestro sabe cómo afiladas sus habilidades "," El EveryOne habilidades Killing ama tener "," Socio se necesita siempre ! Así que trate de ser uno "," Parte es la vida y esto es difícil de hacer "," Estas habilidades no son fácilmente achieveable "," Sólo héroe puede llegar aquí "," No todo el mundo puede llegar a ser un perfeccionista ! " };
 		
 		
 	// FRENCH
-		public static string[] ach1French = new string[] { "Maverick","Acrobate"," Daredevil ","Esprit d'aventure","Gourmet","Observateur","Maîtriser","Le cerveau","Partenaire","Fêtard","Bon samaritain","Héros"," Perfectionniste " };
+		public static string[] achTitleFrench = new string[] { "Maverick","Acrobate"," Daredevil ","Esprit d'aventure","Gourmet","Observateur","Maîtriser","Le cerveau","Partenaire","Fêtard","Bon samaritain","Héros"," Perfectionniste " };
 		
-		public static string[] ach2French = new string[] { " Le débutant dans un énorme monde"," Connaît l'art de la performance "," Seul celui qui peut oser peut réellement travailler ","Score Assez pour être appelé en tant que meilleur "," Un écrou très difficile à briser "," Examiner , essayer de réaliser ","Maître sait comment coupants ses compétences"," Le EveryOne des compétences de Killing Loves d'avoir "," Partner est nécessaire toujours ! Alors Essayez d'être un","Party est la vie et cela est difficile à faire ","Ces compétences ne sont pas facilement achieveable ","Seul Hero peut atteindre ici"," Pas tout le monde peut devenir un Perfectionniste ! " };
+		public static string[] achDetailFrench = new string[] { " Le débutant dans un énorme monde"," Connaît l'art de la performance "," Seul celui qui peut oser peut réellement travailler ","Score Assez pour être appelé en tant que meilleur "," Un écrou très difficile à briser "," Examiner , essayer de réaliser ","Maître sait comment coupants ses compétences"," Le EveryOne des compétences de Killing Loves d'avoir "," Partner est nécessaire toujours ! Alors Essayez d'être un","Party est la vie et cela est difficile à faire ","Ces compétences ne sont pas facilement achieveable ","Seul Hero peut atteindre ici"," Pas tout le monde peut devenir un Perfectionniste ! " };
 	
 	
 	
 	
 	// TURKISH
 	
-	public static string[] ach1Turkish = new string[] {" Maverick "," Acrobat "," Daredevil "," Wanderlust ","Gurme "," İzleyici "," Usta","Beyin","Ortak","Parti hayvanı"," Good Samaritan ","Kahraman","Mükemmeliyetçi" };
+	public static string[] achTitleTurkish = new string[] {" Maverick "," Acrobat "," Daredevil "," Wanderlust ","Gurme "," İzleyici "," Usta","Beyin","Ortak","Parti hayvanı"," Good Samaritan ","Kahraman","Mükemmeliyetçi" };
 		
-		public static string[] ach2Turkish = new string[] { " Bir büyük Dünyada Acemi"," Performans Sanatı bilir "," Cesaret Yalnızca biri aslında çalışabilir "," En iyi olarak çağrılacak Yeter Skor ","Çok Zor somun kırmak için "," Denemek ve yapmak inceleyin "," Usta ne kadar keskin onun Becerileri bilir "," Öldürmek becerileri herkesi sever ","Ortak her zaman gerekli ! Yani bir olmaya çalışın olduğu ","Parti Yaşamı ve bunu yapmak için zor "," Bu beceriler kolaylıkla sağlandığım değil "," Only Hero burada ulaşabilir "," Herkes bir Mükemmeliyetçi olabilir! " };
+		public static string[] achDetailTurkish = new string[] { " Bir büyük Dünyada Acemi"," Performans Sanatı bilir "," Cesaret Yalnızca biri aslında çalışabilir "," En iyi olarak çağrılacak Yeter Skor ","Çok Zor somun kırmak için "," Denemek ve yapmak inceleyin "," Usta ne kadar keskin onun Becerileri bilir "," Öldürmek becerileri herkesi sever ","Ortak her zaman gerekli ! Yani bir olmaya çalışın olduğu ","Parti Yaşamı ve bunu yapmak için zor "," Bu beceriler kolaylıkla sağlandığım değil "," Only Hero burada ulaşabilir "," Herkes bir Mükemmeliyetçi olabilir! " };
 	
 	
 	

@@ -15,44 +15,44 @@ public class SplashScript : MonoBehaviour
 			{
 			case SystemLanguage.Arabic:
 			LangData.currentSystemLang = LangData.langArabic;
-			LangData.currSystemAchTitle = LangData.ach1Arabic;
-			LangData.currSystemAchDetail = LangData.ach2Arabic;
+			LangData.currSystemAchTitle = LangData.achTitleArabic;
+			LangData.currSystemAchDetail = LangData.achDetailArabic;
 			break;
 			
 			case SystemLanguage.English:
 			LangData.currentSystemLang = LangData.termsEnglishDefault;	
-			LangData.currSystemAchTitle = LangData.ach1EngDefault;
-			LangData.currSystemAchDetail = LangData.ach2EngDefault;
+			LangData.currSystemAchTitle = LangData.achTitleEngDefault;
+			LangData.currSystemAchDetail = LangData.achDetailEngDefault;
 			break;
 			
 			case SystemLanguage.French:
 			LangData.currentSystemLang = LangData.langFrench;
-			LangData.currSystemAchTitle = LangData.ach1French;
-			LangData.currSystemAchDetail = LangData.ach2French;	
+			LangData.currSystemAchTitle = LangData.achTitleFrench;
+			LangData.currSystemAchDetail = LangData.achDetailFrench;	
 			break;
 			
 			case SystemLanguage.Portuguese:
 			LangData.currentSystemLang = LangData.langPortuguese;	
-			LangData.currSystemAchTitle = LangData.ach1portag;
-			LangData.currSystemAchDetail = LangData.ach2portag;
+			LangData.currSystemAchTitle = LangData.achTitlePortuguese;
+			LangData.currSystemAchDetail = LangData.achDetailPortuguese;
 			break;
 			
 			case SystemLanguage.Spanish:
 			LangData.currentSystemLang = LangData.langSpanish;
-			LangData.currSystemAchTitle = LangData.ach1Spanish;
-			LangData.currSystemAchDetail = LangData.ach2Spanish;	
+			LangData.currSystemAchTitle = LangData.achTitleSpanish;
+			LangData.currSystemAchDetail = LangData.achDetailSpanish;	
 			break;
 			
 			case SystemLanguage.Turkish:
 			LangData.currentSystemLang = LangData.langTurkish;
-			LangData.currSystemAchTitle = LangData.ach1Turkish;
-			LangData.currSystemAchDetail = LangData.ach2Turkish;	
+			LangData.currSystemAchTitle = LangData.achTitleTurkish;
+			LangData.currSystemAchDetail = LangData.achDetailTurkish;	
 			break;
 			
 			default:
 			LangData.currentSystemLang = LangData.termsEnglishDefault;	
-			LangData.currSystemAchTitle = LangData.ach1EngDefault;
-			LangData.currSystemAchDetail = LangData.ach2EngDefault;
+			LangData.currSystemAchTitle = LangData.achTitleEngDefault;
+			LangData.currSystemAchDetail = LangData.achDetailEngDefault;
 			break;
 			
 			}
@@ -60,8 +60,8 @@ public class SplashScript : MonoBehaviour
 			if(LangData.currentSystemLang == null)
 			{
 			LangData.currentSystemLang = LangData.termsEnglishDefault;	
-			LangData.currSystemAchTitle = LangData.ach1EngDefault;
-			LangData.currSystemAchDetail = LangData.ach2EngDefault;
+			LangData.currSystemAchTitle = LangData.achTitleEngDefault;
+			LangData.currSystemAchDetail = LangData.achDetailEngDefault;
 			
 			}
 			

@@ -59,12 +59,12 @@ public class GameTests : IDisposable
 	{
 		Start("fr-FR");
 		Assert.Same(LangData.langFrench, LangData.currentSystemLang);
-		Assert.Same(LangData.ach2French, LangData.currSystemAchDetail);
+		Assert.Same(LangData.achDetailFrench, LangData.currSystemAchDetail);
 		Assert.NotNull(Component.FindObjectOfType<GameStateManager>());
 
 		Start("de-DE");
 		Assert.Same(LangData.termsEnglishDefault, LangData.currentSystemLang);
-		Assert.Same(LangData.ach1EngDefault, LangData.currSystemAchTitle);
+		Assert.Same(LangData.achTitleEngDefault, LangData.currSystemAchTitle);
 	}
 
 	[Fact]
@@ -73,7 +73,7 @@ public class GameTests : IDisposable
 		Start("fr-FR");
 		Assert.Equal("Maintenant obtenir", LangData.GetLocalValue(2));
 		Assert.Equal("Acrobate", LangData.GetAchTitle(1));
-		Assert.Equal(LangData.ach2French[1], LangData.GetAchDetail(1));
+		Assert.Equal(LangData.achDetailFrench[1], LangData.GetAchDetail(1));
 
 		Start("ar-SA");
 		// "20 الماس الحر": joined forms, right to left, the number kept in reading order.
